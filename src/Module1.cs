@@ -1,0 +1,141 @@
+using System;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace TabaichoKasan
+{
+	[StandardModule]
+	sealed class Module1
+	{
+
+		//多倍長加算
+		//
+		//ver 1.00
+
+		//
+		//引数   strw1  Ａ（文字列型数値）
+		//       strw2  Ｂ（文字列型数値）
+		//
+		//戻り値 計算結果(文字列型数値）
+		//
+		//k の扱い
+		//   変数  k は大域変数。このことにより
+		//
+		//提供プログラム側は変数  k を引数として用いることは
+		//           できない。
+		//
+		//仕様          入力文字列の数値の大小は問わない
+		//
+		private static short k;
+
+		public static string FPL(ref string strw1, ref string strw2, ref short kw)
+		{
+			int[] n1 = new int[201], n2 = new int[201], n3 = new int[201];  // 配列
+			k = kw;
+			string str = "";
+
+			//まずは、SPACE　で右詰め
+
+			string str1 = MaeSpace(ref strw1);
+			string str2 = MaeSpace(ref strw2);
+
+			//配列の要素数を算出する。
+
+			int cw1 = checked((int)System.Math.Round(Conversion.Val(Strings.Len(str1)) / k));
+			int num1 = (int)cw1;
+			int cw2 = checked((int)System.Math.Round(Conversion.Val(Strings.Len(str2)) / k));
+			int num2 = (int)cw2; // 配列要素数
+
+			int num3 = num1;
+			for (int i = num3; i >= 1; i += -1)
+                // str1　の配列に k 桁ごとの数値を代入する。
+                n1[num1 - (i - 1)] = (int)System.Math.Round(Conversion.Val(Strings.Mid(str1, k * (i - 1) + 1, k)));
+
+			num3 = num2;
+			for (int i = num3; i >= 1; i += -1)
+				n2[num2 - (i - 1)] = (int)System.Math.Round(Conversion.Val(Strings.Mid(str2, k * (i - 1) + 1, (int)k)));
+
+
+			int nmax;
+			if (num1 > num2)
+				nmax = num1;
+			else
+				nmax = num2;
+
+			int stp1 = 1;
+			// The extra group at nmax+1 holds the final carry.
+			int num4 = nmax + 1;
+			for (int i = stp1; i <= num4; i += 1)
+			{
+				if (i > num1)
+					n1[i] = 0;
+				if (i > num2)
+					n2[i] = 0;
+				n3[i] = 0;
+			}
+			int itmp1 = 0;
+			int num5 = nmax + 1;
+			for (int i = 1; i <= num5; i += 1)
+			{
+				int itmp = n1[i] + n2[i] + itmp1;
+
+				// A group sum is at most 2*(10^k-1)+1, so the carry is never more than 1. For k=4:
+				// 9999+9999+1=19999 becomes 9999 with carry 1.
+				if (itmp >= System.Math.Pow(10, k))
+				{
+					itmp1 = 1;
+					itmp = (int)System.Math.Round(itmp - System.Math.Pow(10, k));
+				}
+				else
+					itmp1 = 0;
+				n3[i] = itmp;
+			}
+
+			//文字列の作成
+			str = "";
+			num2 = 0;
+			num3 = nmax + 1;
+			for (int i = num3; i >= 1; i += -1)
+			{
+				if (num2 != 0 | n3[i] != 0)
+				{
+					if (num2 == 1)
+					{
+						string stmp = Strings.Trim(Conversion.Str(n3[i]));
+						// Inner groups are left-padded to k digits. The leading group is not.
+						stmp = Strings.StrDup(Conversion.Int(k - Strings.Len(stmp)), "0") + stmp;
+						str = str + stmp;
+					}
+					else
+					{
+						string stmp = Strings.Trim(Conversion.Str(n3[i]));
+						str = stmp;
+						num2 = 1;
+					}
+
+				}
+			}
+			// If every group is zero nothing is appended, so the result becomes "0".
+			if (StringType.StrCmp(str, "", false) == 0)
+				str = "0";
+
+
+			string s = str;
+
+			return s;
+		}
+
+		private static string MaeSpace(ref string strw)
+		{
+			int x = Strings.Len(strw);
+			string str = strw;
+			// The string is padded on the left to a multiple of k, so the group count divides
+			// exactly.
+			int xx = x % k;
+			if (xx > 0)
+				str = Strings.Space(k - xx) + strw;
+
+			return str;
+		}
+	}
+}
