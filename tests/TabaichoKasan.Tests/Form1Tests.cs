@@ -1,9 +1,9 @@
-using TabaichoKasan;
 using Xunit;
 
 namespace TabaichoKasan.Tests
 {
-	// The form tests share one class so that they never run in parallel.
+	// The form tests and the FPL cases share one class so that they never run in parallel:
+	// FPL keeps K in a static field.
 	public class Form1Tests
 	{
 		static string Click(string str1, string str2, string k)
