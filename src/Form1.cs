@@ -384,13 +384,18 @@ namespace TabaichoKasan
 			// gives 0. A value too large for int makes the checked cast throw.
 			dw1 = checked((int)System.Math.Round(Conversion.Val(this.TextBox4.Text)));
 			// Groups are capped at six digits so that two groups plus a carry stay far inside int.
-			// That cap is also what FPL relies on to size its group arrays.
 			if (dw1 > 6)
 			{
 				this.TextBox3.Text = "k が大きすぎます";
 				return;
 			}
-			// dw1 is at most 6 here, so this checked cast cannot overflow upward.
+			// FPL divides by k, so an empty, zero or negative k is refused too.
+			if (dw1 < 1)
+			{
+				this.TextBox3.Text = "k が小さすぎます";
+				return;
+			}
+			// dw1 is between 1 and 6 here, so this checked cast cannot overflow.
 			k = checked((short)dw1);
 
 			string str = Module1.FPL(ref str1, ref str2, ref k);
