@@ -30,7 +30,9 @@ namespace TabaichoKasan
 
 		public static string FPL(ref string strw1, ref string strw2, ref short kw)
 		{
-			int[] n1 = new int[201], n2 = new int[201], n3 = new int[201];  // 配列
+			// With k at least 1 a number has no more groups than digits; one more slot holds the carry.
+			int nsize = Strings.Len(strw1) + Strings.Len(strw2) + 2;
+			int[] n1 = new int[nsize], n2 = new int[nsize], n3 = new int[nsize];  // 配列
 			k = kw;
 			string str = "";
 

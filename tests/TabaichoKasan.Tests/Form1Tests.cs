@@ -24,12 +24,16 @@ namespace TabaichoKasan.Tests
 		{
 			Assert.Equal("1111111110111111111011111111100",
 				Click("123456789012345678901234567890", "987654321098765432109876543210", "4"));
+			// More groups than FPL once had room for.
+			Assert.Equal("1" + new string('0', 200), Click(new string('9', 200), "1", "1"));
 		}
 
-		[Fact]
-		public void KAboveSixShowsTheMessage()
+		[Theory]
+		[InlineData("7", "k が大きすぎます")]
+		[InlineData("", "k が小さすぎます")] // FPL would divide by zero
+		public void KOutsideOneToSixShowsTheMessage(string k, string message)
 		{
-			Assert.Equal("k が大きすぎます", Click("1", "2", "7"));
+			Assert.Equal(message, Click("1", "2", k));
 		}
 
 		[Fact]
