@@ -43,19 +43,15 @@ namespace TabaichoKasan
 
 			//配列の要素数を算出する。
 
-			int cw1 = checked((int)System.Math.Round(Conversion.Val(Strings.Len(str1)) / k));
-			int num1 = (int)cw1;
-			int cw2 = checked((int)System.Math.Round(Conversion.Val(Strings.Len(str2)) / k));
-			int num2 = (int)cw2; // 配列要素数
+			int num1 = checked((int)System.Math.Round(Conversion.Val(Strings.Len(str1)) / k));
+			int num2 = checked((int)System.Math.Round(Conversion.Val(Strings.Len(str2)) / k)); // 配列要素数
 
-			int num3 = num1;
-			for (int i = num3; i >= 1; i += -1)
+			for (int i = num1; i >= 1; i += -1)
                 // str1　の配列に k 桁ごとの数値を代入する。
                 n1[num1 - (i - 1)] = (int)System.Math.Round(Conversion.Val(Strings.Mid(str1, k * (i - 1) + 1, k)));
 
-			num3 = num2;
-			for (int i = num3; i >= 1; i += -1)
-				n2[num2 - (i - 1)] = (int)System.Math.Round(Conversion.Val(Strings.Mid(str2, k * (i - 1) + 1, (int)k)));
+			for (int i = num2; i >= 1; i += -1)
+				n2[num2 - (i - 1)] = (int)System.Math.Round(Conversion.Val(Strings.Mid(str2, k * (i - 1) + 1, k)));
 
 
 			int nmax;
@@ -64,10 +60,8 @@ namespace TabaichoKasan
 			else
 				nmax = num2;
 
-			int stp1 = 1;
 			// The extra group at nmax+1 holds the final carry.
-			int num4 = nmax + 1;
-			for (int i = stp1; i <= num4; i += 1)
+			for (int i = 1; i <= nmax + 1; i += 1)
 			{
 				if (i > num1)
 					n1[i] = 0;
@@ -76,8 +70,7 @@ namespace TabaichoKasan
 				n3[i] = 0;
 			}
 			int itmp1 = 0;
-			int num5 = nmax + 1;
-			for (int i = 1; i <= num5; i += 1)
+			for (int i = 1; i <= nmax + 1; i += 1)
 			{
 				int itmp = n1[i] + n2[i] + itmp1;
 
@@ -96,8 +89,7 @@ namespace TabaichoKasan
 			//文字列の作成
 			str = "";
 			num2 = 0;
-			num3 = nmax + 1;
-			for (int i = num3; i >= 1; i += -1)
+			for (int i = nmax + 1; i >= 1; i += -1)
 			{
 				if (num2 != 0 | n3[i] != 0)
 				{
@@ -122,9 +114,7 @@ namespace TabaichoKasan
 				str = "0";
 
 
-			string s = str;
-
-			return s;
+			return str;
 		}
 
 		private static string MaeSpace(ref string strw)
