@@ -69,31 +69,31 @@ namespace TabaichoKasan
 					n2[i] = 0;
 				n3[i] = 0;
 			}
-			int itmp1 = 0;
+			int carry = 0;
 			for (int i = 1; i <= nmax + 1; i += 1)
 			{
-				int itmp = n1[i] + n2[i] + itmp1;
+				int itmp = n1[i] + n2[i] + carry;
 
 				// A group sum is at most 2*(10^k-1)+1, so the carry is never more than 1. For k=4:
 				// 9999+9999+1=19999 becomes 9999 with carry 1.
 				if (itmp >= System.Math.Pow(10, k))
 				{
-					itmp1 = 1;
+					carry = 1;
 					itmp = (int)System.Math.Round(itmp - System.Math.Pow(10, k));
 				}
 				else
-					itmp1 = 0;
+					carry = 0;
 				n3[i] = itmp;
 			}
 
 			//文字列の作成
 			str = "";
-			num2 = 0;
+			int started = 0;
 			for (int i = nmax + 1; i >= 1; i += -1)
 			{
-				if (num2 != 0 | n3[i] != 0)
+				if (started != 0 | n3[i] != 0)
 				{
-					if (num2 == 1)
+					if (started == 1)
 					{
 						string stmp = Strings.Trim(Conversion.Str(n3[i]));
 						// Inner groups are left-padded to k digits. The leading group is not.
@@ -104,7 +104,7 @@ namespace TabaichoKasan
 					{
 						string stmp = Strings.Trim(Conversion.Str(n3[i]));
 						str = stmp;
-						num2 = 1;
+						started = 1;
 					}
 
 				}
