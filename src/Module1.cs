@@ -110,7 +110,7 @@ namespace TabaichoKasan
 				}
 			}
 			// If every group is zero nothing is appended, so the result becomes "0".
-			if (StringType.StrCmp(str, "", false) == 0)
+			if (str == "")
 				str = "0";
 
 
