@@ -398,8 +398,7 @@ namespace TabaichoKasan
 			// dw1 is between 1 and 6 here, so this checked cast cannot overflow.
 			k = checked((short)dw1);
 
-			string str = Module1.FPL(ref str1, ref str2, ref k);
-			this.TextBox3.Text = str;
+			this.TextBox3.Text = Module1.FPL(ref str1, ref str2, ref k);
 
 		}
 	}
