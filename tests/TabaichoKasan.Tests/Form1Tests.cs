@@ -24,7 +24,7 @@ namespace TabaichoKasan.Tests
 		{
 			Assert.Equal("1111111110111111111011111111100",
 				Click("123456789012345678901234567890", "987654321098765432109876543210", "4"));
-			// More groups than FPL once had room for.
+			// 200 groups and a carry: the group arrays grow with the input.
 			Assert.Equal("1" + new string('0', 200), Click(new string('9', 200), "1", "1"));
 		}
 
